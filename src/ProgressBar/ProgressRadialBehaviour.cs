@@ -53,7 +53,7 @@ namespace ProgressBar
 			UpdateAttachedText = true;
 
 			m_Fill = GetComponent<Image> ();
-			m_Value = 100;
+			m_Value = 1;
 			SetFillerSize(0);
 		}
 

@@ -1,0 +1,7 @@
+using UnityEngine.SceneManagement;
+
+public static class CUtils {
+	public static void LoadScene(int sceneIndex, bool useScreenFader) {
+		SceneManager.LoadScene(sceneIndex);
+	}
+}

@@ -1,0 +1,7 @@
+namespace ProgressBar.Utils
+{
+    public interface IIncrementable
+    {
+        void IncrementValue(float inc);
+    }
+}
