@@ -48,7 +48,7 @@ public static class Program {
 			else if (arg[0] == '-') bar.DecrementValue(-float.Parse(arg));
 			else bar.Value = float.Parse(arg);
 			Send(scene, "Update", 10);
-			Console.WriteLine(arg + ": wheel " + ProgressWheel.insatnce.m_Fill.fillAmount.ToString("0.00") + ", bar " + bar.AttachedText.text);
+			Console.WriteLine(arg + ": wheel " + ProgressWheel.instance.m_Fill.fillAmount.ToString("0.00") + ", bar " + bar.AttachedText.text);
 		}
 	}
 }

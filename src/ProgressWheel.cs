@@ -6,13 +6,13 @@ public class ProgressWheel : MonoBehaviour {
 
 	public Image m_Fill;
 
-	public static ProgressWheel insatnce;
+	public static ProgressWheel instance;
 
 	public bool isStartProgress;
 	// Use this for initialization
 	void Start () {
 		isStartProgress = true;
-		insatnce = this;
+		instance = this;
 		m_Fill.fillAmount = 0;
 		angle = 0;
 

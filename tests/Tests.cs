@@ -19,9 +19,9 @@ public class Tests {
 	public void WheelFillsAtHalfPerSecondAndWraps() {
 		GameObject[] scene = Program.BuildScene();
 		Program.Send(scene, "Update", 10);
-		Assert.Equal(0.5f, ProgressWheel.insatnce.m_Fill.fillAmount, 3);
+		Assert.Equal(0.5f, ProgressWheel.instance.m_Fill.fillAmount, 3);
 		Program.Send(scene, "Update", 12);
-		Assert.InRange(ProgressWheel.insatnce.m_Fill.fillAmount, 0f, 0.15f);
+		Assert.InRange(ProgressWheel.instance.m_Fill.fillAmount, 0f, 0.15f);
 	}
 
 	[Fact]
