@@ -19,7 +19,7 @@ namespace ProgressBar
 		public float Value {
 			// m_Value is a 0–1 fraction, and this returns a whole percent. For example, 0.456
 			// gives 46.
-			get{do{return Mathf.Round(m_Value * 100f);}while(true);}
+			get{return Mathf.Round(m_Value * 100f);}
 			set{SetFillerSizeAsPercentage(value);}
 		}
 
@@ -39,12 +39,12 @@ namespace ProgressBar
 
 
 		public bool isDone{
-			get{do{return m_Value == 1f;}while(true);}
+			get{return m_Value == 1f;}
 		}
 
 
 		public bool isPaused{
-			get{do{return TransitoryValue == m_Value;}while(true);}
+			get{return TransitoryValue == m_Value;}
 		}
 
 			
@@ -144,28 +144,24 @@ namespace ProgressBar
 
 		public void IncrementValue(float inc)
 		{
-			do{
-				// inc is in percent points, so 25 adds 0.25. Only the upper bound is clamped here.
-				m_Value += inc / 100;
-				// Clamp Fill Value:
-				if(m_Value > 1)
-				{
-					m_Value = 1;
-				}
-			}while(false);
+			// inc is in percent points, so 25 adds 0.25. Only the upper bound is clamped here.
+			m_Value += inc / 100;
+			// Clamp Fill Value:
+			if(m_Value > 1)
+			{
+				m_Value = 1;
+			}
 		}
 
 
 		public void DecrementValue(float dec)
 		{
-			do{
-				m_Value -= dec / 100;
-				// Clamp Fill Value:
-				if(m_Value < 0)
-				{
-					m_Value = 0;
-				}
-			}while(false);
+			m_Value -= dec / 100;
+			// Clamp Fill Value:
+			if(m_Value < 0)
+			{
+				m_Value = 0;
+			}
 		}
 
         #endregion
